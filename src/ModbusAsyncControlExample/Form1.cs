@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
+using System.Configuration;
 using ModbusMarkingHeadCtrl;
 
 namespace ModbusAsyncControlExample
@@ -64,6 +65,9 @@ namespace ModbusAsyncControlExample
             // The filestore control is given the head before connecting, so the
             // RefreshFilestoreView call in GetHeadInfo has a head to use.
             filestoreControl1.AttachMarkingHead(mh1);
+
+            // The head's address is the App.config setting IPAddress, not the designer's.
+            mh1.IPAddress = ConfigurationManager.AppSettings["IPAddress"];
 
             // This first connect takes no argument and reports mh1.IPAddress as set on the
             // component; a return of 0 means failure here, the opposite of the other mh1 calls,
