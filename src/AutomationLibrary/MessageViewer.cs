@@ -59,6 +59,7 @@ namespace AutomationLibrary {
 
         public void CreateMessageViewerInstance(int instance) {
             m_InsertMessage1 = new InsertNewMessage1_Del(AddMessageToViewer);
+            this.instance = instance;
 
            string A_string = instance.ToString ();
 
@@ -88,6 +89,7 @@ namespace AutomationLibrary {
                 Log_writer = File.CreateText(Y_string);
             else
                 Log_writer = File.AppendText(Y_string);
+            tmr_Logfiles.Start();
 
         }
 
@@ -122,6 +124,8 @@ namespace AutomationLibrary {
 
 
             A = A + "      " + text;
+            Log_writer.WriteLine(A);
+            Log_writer.Flush();
 
 
             // The image value indexes SmallImageList, which holds icons 0 to 2.
@@ -153,9 +157,8 @@ namespace AutomationLibrary {
                     a = DateTime.Now.ToShortDateString();
                     a = a.Replace("/", "_");
                     a = a.Replace(".", "_");
-                    // The new file name uses only the date, and the path is relative to the
-                    // current directory.
-                    Log_writer = File.CreateText("Logfiles\\" + a + ".txt");
+                    // The new file is named as in CreateMessageViewerInstance, beside the program.
+                    Log_writer = File.AppendText(Application.StartupPath + @"\Logfiles\" + a + instance.ToString() + ".txt");
                     bln_NewLogWrite = true;
                     }
             }
