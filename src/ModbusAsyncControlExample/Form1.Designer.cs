@@ -863,6 +863,7 @@ namespace ModbusAsyncControlExample
             this.btnSetParameter.TabIndex = 13;
             this.btnSetParameter.Text = "Set Parameter";
             this.btnSetParameter.UseVisualStyleBackColor = true;
+            this.btnSetParameter.Click += new System.EventHandler(this.btnSetParameter_Click);
             // 
             // btnGetParameter
             // 
@@ -872,6 +873,7 @@ namespace ModbusAsyncControlExample
             this.btnGetParameter.TabIndex = 12;
             this.btnGetParameter.Text = "Get Parameter";
             this.btnGetParameter.UseVisualStyleBackColor = true;
+            this.btnGetParameter.Click += new System.EventHandler(this.btnGetParameter_Click);
             // 
             // btnMark
             // 

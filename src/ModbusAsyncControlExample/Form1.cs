@@ -393,6 +393,24 @@ namespace ModbusAsyncControlExample
         }
 
 
+        private void btnGetParameter_Click(object sender, EventArgs e)
+        {
+            string strValue = "";
+            // The value box is updated only on success, as in GetHeadInfo.
+            if (GetHeadParameter(tbParameterName.Text, ref strValue) == 0)
+                tbParameterValue.Text = strValue;
+        }
+
+        private void btnSetParameter_Click(object sender, EventArgs e)
+        {
+            int ret = 0;
+            ret = mh1.SetHeadParameter(tbParameterName.Text, tbParameterValue.Text);
+
+            if (ret != 0)
+                messageViewer1.InsertNewMessage(mh1.LastError, 0);
+        }
+
+
         private void btnHeadStats_Click(object sender, EventArgs e)
         {
             GetHeadStats();
