@@ -3,7 +3,9 @@
  * the stand-in head, with the rules and error paths that each job rests on.
  */
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using AutomationLibrary;
 using ModbusMarkingHeadCtrl;
@@ -233,17 +235,21 @@ namespace ModbusAsyncControlExample.Tests
         }
 
         [Fact]
-        public void WaitDigital_FiresOnTheUnmaskedBits_ElseTimesOut()
+        public void WaitDigital_WaitsForTheUnmaskedBits_ElseTimesOut()
         {
-            f.SetHeadInputs(0x07);
-            f.SetInputBoxes("CICUUUUU");
+            f.SetHeadInputs(0x05);
+            f.SetInputBoxes("CIICUUUU");
             ListViewItem top = f.Top();
-            f.Click("btnSetWaitDigital");
+            f.Form.BeginInvoke(new Action(() => f.Click("btnSetWaitDigital")));
+            Thread.Sleep(1000);
+            f.SetHeadInputs(0x0D);
             Assert.Equal(1, f.WaitRow(top, "WaitDigital Event Fired!").ImageIndex);
 
-            f.SetInputBoxes("CICCUUUU");
+            f.SetHeadInputs(0x05);
             top = f.Top();
+            Stopwatch watch = Stopwatch.StartNew();
             f.Click("btnSetWaitDigital");
+            Assert.InRange(watch.ElapsedMilliseconds, 4500, 8000);
             Assert.Equal(0, f.WaitRow(top, "Timeout waiting for the digital inputs").ImageIndex);
             Assert.DoesNotContain(f.After(top), row => row.ToolTipText == "WaitDigital Event Fired!");
         }
@@ -256,7 +262,7 @@ namespace ModbusAsyncControlExample.Tests
             f.Click("btnSetInputChange");
             ListViewItem top = f.Top();
             f.SetHeadInputs(0x20);
-            System.Threading.Thread.Sleep(500);
+            Thread.Sleep(500);
             Assert.Empty(f.After(top));
             f.SetHeadInputs(0x30);
             Assert.Equal(1, f.WaitRow(top, "Input Change Event Fired!").ImageIndex);
