@@ -172,7 +172,7 @@ namespace MarkingHeadStandIn
                     Array.Copy(Status(log), start, regs, 0, count);
                     return Registers(pdu[0], regs);
                 case ModbusTcp.WriteMultipleRegisters:
-                    if (!Write(ModbusTcp.GetWord(pdu, 1), Values(pdu, 6, ModbusTcp.GetWord(pdu, 3))))
+                    if (!Write(ModbusTcp.GetWord(pdu, 1), ModbusTcp.GetWords(pdu, 6, ModbusTcp.GetWord(pdu, 3))))
                         return Refuse(pdu[0], ModbusTcp.IllegalDataAddress);
                     byte[] echo = new byte[5];
                     Array.Copy(pdu, echo, 5);
@@ -181,7 +181,7 @@ namespace MarkingHeadStandIn
                     if (ModbusTcp.GetWord(pdu, 1) != ModbusTcp.RegReply || ModbusTcp.GetWord(pdu, 5) != ModbusTcp.RegRequest)
                         return Refuse(pdu[0], ModbusTcp.IllegalDataAddress);
                     int command;
-                    string text = ModbusTcp.FromMailbox(Values(pdu, 10, ModbusTcp.GetWord(pdu, 7)), out command);
+                    string text = ModbusTcp.FromMailbox(ModbusTcp.GetWords(pdu, 10, ModbusTcp.GetWord(pdu, 7)), out command);
                     ushort[] reply;
                     try
                     {
@@ -204,21 +204,12 @@ namespace MarkingHeadStandIn
             return new byte[] { (byte)(function | 0x80), exception };
         }
 
-        private static ushort[] Values(byte[] pdu, int offset, int count)
-        {
-            ushort[] regs = new ushort[count];
-            for (int i = 0; i < count; i++)
-                regs[i] = ModbusTcp.GetWord(pdu, offset + i * 2);
-            return regs;
-        }
-
         private static byte[] Registers(byte function, ushort[] regs)
         {
             byte[] answer = new byte[2 + regs.Length * 2];
             answer[0] = function;
             answer[1] = (byte)(regs.Length * 2);
-            for (int i = 0; i < regs.Length; i++)
-                ModbusTcp.PutWord(answer, 2 + i * 2, regs[i]);
+            ModbusTcp.PutWords(answer, 2, regs);
             return answer;
         }
 
@@ -263,7 +254,7 @@ namespace MarkingHeadStandIn
 
         private bool Write(int start, ushort[] regs)
         {
-            DateTime time = regs.Length == 2 ? ModbusTcp.Epoch.AddSeconds((uint)(regs[0] << 16 | regs[1])) : DateTime.MinValue;
+            DateTime time = regs.Length == 2 ? ModbusTcp.Epoch.AddSeconds(ModbusTcp.GetUInt(regs, 0)) : DateTime.MinValue;
             if (start == ModbusTcp.RegUTCTime && regs.Length == 2)
                 clockOffset = time - DateTime.UtcNow;
             else if (start == ModbusTcp.RegLocalTime && regs.Length == 2)

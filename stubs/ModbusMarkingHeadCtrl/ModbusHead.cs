@@ -147,7 +147,7 @@ namespace ModbusMarkingHeadCtrl
             ushort[] regs = null;
             int ret = Call(() => regs = Read(ModbusTcp.RegUptime, 2));
             if (ret == 0)
-                uptime = ToUInt(regs, 0);
+                uptime = ModbusTcp.GetUInt(regs, 0);
             return ret;
         }
 
@@ -189,7 +189,7 @@ namespace ModbusMarkingHeadCtrl
             ushort[] regs = null;
             int ret = Call(() => regs = Read(register, 2));
             if (ret == 0)
-                time = ModbusTcp.Epoch.AddSeconds(ToUInt(regs, 0));
+                time = ModbusTcp.Epoch.AddSeconds(ModbusTcp.GetUInt(regs, 0));
             return ret;
         }
 
@@ -330,13 +330,8 @@ namespace ModbusMarkingHeadCtrl
             eom.MarkStatus = status[ModbusTcp.RegMarkStatus];
             eom.CurrentPiece = status[ModbusTcp.RegCurrentPiece];
             eom.MarkCount = status[ModbusTcp.RegMarkCount];
-            eom.fTotalTime = ToUInt(status, ModbusTcp.RegMarkTime) / 1000f;
+            eom.fTotalTime = ModbusTcp.GetUInt(status, ModbusTcp.RegMarkTime) / 1000f;
             return eom;
-        }
-
-        private static uint ToUInt(ushort[] regs, int index)
-        {
-            return (uint)(regs[index] << 16 | regs[index + 1]);
         }
 
         private int Request(ref string reply, ushort command, params string[] args)
@@ -389,8 +384,7 @@ namespace ModbusMarkingHeadCtrl
             ModbusTcp.PutWord(pdu, 1, start);
             ModbusTcp.PutWord(pdu, 3, values.Length);
             pdu[5] = (byte)(values.Length * 2);
-            for (int i = 0; i < values.Length; i++)
-                ModbusTcp.PutWord(pdu, 6 + i * 2, values[i]);
+            ModbusTcp.PutWords(pdu, 6, values);
             Transact(pdu);
         }
 
@@ -415,8 +409,7 @@ namespace ModbusMarkingHeadCtrl
             ModbusTcp.PutWord(pdu, 5, ModbusTcp.RegRequest);
             ModbusTcp.PutWord(pdu, 7, request.Length);
             pdu[9] = (byte)(request.Length * 2);
-            for (int i = 0; i < request.Length; i++)
-                ModbusTcp.PutWord(pdu, 10 + i * 2, request[i]);
+            ModbusTcp.PutWords(pdu, 10, request);
             int result;
             string reply = ModbusTcp.FromMailbox(Registers(Transact(pdu)), out result);
             if (result != 0)
@@ -426,10 +419,7 @@ namespace ModbusMarkingHeadCtrl
 
         private static ushort[] Registers(byte[] answer)
         {
-            ushort[] regs = new ushort[answer[1] / 2];
-            for (int i = 0; i < regs.Length; i++)
-                regs[i] = ModbusTcp.GetWord(answer, 2 + i * 2);
-            return regs;
+            return ModbusTcp.GetWords(answer, 2, answer[1] / 2);
         }
 
         private byte[] Transact(byte[] pdu)

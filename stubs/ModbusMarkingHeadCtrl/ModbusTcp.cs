@@ -109,6 +109,28 @@ namespace ModbusMarkingHeadCtrl
         }
 
         /// <summary>
+        /// A 32-bit value in two registers, high word first.
+        /// </summary>
+        public static uint GetUInt(ushort[] regs, int index)
+        {
+            return (uint)(regs[index] << 16 | regs[index + 1]);
+        }
+
+        public static ushort[] GetWords(byte[] data, int offset, int count)
+        {
+            ushort[] words = new ushort[count];
+            for (int i = 0; i < count; i++)
+                words[i] = GetWord(data, offset + i * 2);
+            return words;
+        }
+
+        public static void PutWords(byte[] data, int offset, ushort[] words)
+        {
+            for (int i = 0; i < words.Length; i++)
+                PutWord(data, offset + i * 2, words[i]);
+        }
+
+        /// <summary>
         /// Mailbox registers: code, byte length, then the text.
         /// </summary>
         public static ushort[] ToMailbox(int code, string text)
