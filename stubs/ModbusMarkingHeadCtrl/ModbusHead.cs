@@ -92,8 +92,7 @@ namespace ModbusMarkingHeadCtrl
 
         public int SetHeadParameter(string name, string value)
         {
-            string reply = null;
-            return Request(ref reply, ModbusTcp.CmdSetParameter, name, value);
+            return Call(() => Request(ModbusTcp.CmdSetParameter, name, value));
         }
 
         public int GetFileProperty(string objectName, string propertyName, ref string value)
@@ -103,8 +102,7 @@ namespace ModbusMarkingHeadCtrl
 
         public int SetFileProperty(string objectName, string propertyName, string value)
         {
-            string reply = null;
-            return Request(ref reply, ModbusTcp.CmdSetProperty, objectName, propertyName, value);
+            return Call(() => Request(ModbusTcp.CmdSetProperty, objectName, propertyName, value));
         }
 
         public int GetDSTInfo(ref string dst)
@@ -114,8 +112,7 @@ namespace ModbusMarkingHeadCtrl
 
         public int SetDSTInfo(string dst)
         {
-            string reply = null;
-            return Request(ref reply, ModbusTcp.CmdSetDST, dst);
+            return Call(() => Request(ModbusTcp.CmdSetDST, dst));
         }
 
         /// <summary>
