@@ -29,6 +29,11 @@ namespace ModbusAsyncControlExample
         /// this order.
         /// </summary>
         System.Collections.ArrayList Outputs;
+        /// <summary>
+        /// True while GetIO copies the head's outputs into the boxes, so OutputChanged writes
+        /// nothing back.
+        /// </summary>
+        bool readingOutputs;
 
         public Form1()
         {
@@ -519,6 +524,7 @@ namespace ModbusAsyncControlExample
             }
 
             // One loop handles both sides, because input bit i and output bit i use the same mask.
+            readingOutputs = true;
             for (byte i = 0 ; i < 8 ; i++)
             {
                 bits = (byte)(bitmask << i);
@@ -528,13 +534,13 @@ namespace ModbusAsyncControlExample
                 else
                     ((CheckBox)Inputs[i]).Checked = false;
                 
-                // Each output box whose state changes here raises OutputChanged, which writes the
-                // full output byte back to the head through SetOutputs.
+                // The boxes only show the head's outputs here, so OutputChanged sends nothing back.
                 if ((pInputOutput.Outputs & bits) >= 1)
                     ((CheckBox)Outputs[i]).Checked = true;
                 else
                     ((CheckBox)Outputs[i]).Checked = false;
             }
+            readingOutputs = false;
             return pInputOutput;
         }
 
@@ -546,6 +552,8 @@ namespace ModbusAsyncControlExample
             byte Output = 0;
             byte bitmask = 0x01;
 
+            if (readingOutputs)
+                return;
             for (byte i = 0 ; i < 8 ; i++)
             {
                 if (((CheckBox)Outputs[i]).Checked == true)

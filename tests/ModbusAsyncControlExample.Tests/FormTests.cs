@@ -209,10 +209,18 @@ namespace ModbusAsyncControlExample.Tests
         public void GetIO_ShowsInputsAndOutputsBitByBit()
         {
             f.SetHeadInputs(0x81);
+            f.Probe.SetOutputs(0x00);
+            f.Click("btnGetIO");
             f.Probe.SetOutputs(0x06);
             f.Click("btnGetIO");
             Assert.Equal(0x81, f.Bits("cbIn"));
             Assert.Equal(0x06, f.Bits("cbOut"));
+
+            // Reading writes nothing back, so the head's outputs never pass through 0x02.
+            f.Probe.SetOutputs(0x07);
+            string[] writes = null;
+            HeadFixture.WaitUntil(() => { lock (f.HeadLines) writes = f.HeadLines.Where(line => line != null && line.StartsWith("outputs")).ToArray(); return writes.Last() == "outputs 0x07"; }, 5000);
+            Assert.Equal(new[] { "outputs 0x00", "outputs 0x06", "outputs 0x07" }, writes.Skip(writes.Length - 3));
         }
 
         [Fact]

@@ -29,6 +29,8 @@ namespace ModbusAsyncControlExample.Tests
     {
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
         public readonly Process Head;
+        /// <summary>The head's console lines, oldest first.</summary>
+        public readonly List<string> HeadLines = new List<string>();
         public readonly ModbusHead Probe = new ModbusHead(new Container());
         public readonly Form1 Form;
         /// <summary>The viewer's rows, newest first, as the form showed them once loaded.</summary>
@@ -43,7 +45,7 @@ namespace ModbusAsyncControlExample.Tests
             start.RedirectStandardInput = true;
             start.RedirectStandardOutput = true;
             Head = Process.Start(start);
-            Head.OutputDataReceived += (sender, e) => { };
+            Head.OutputDataReceived += (sender, e) => { lock (HeadLines) HeadLines.Add(e.Data); };
             Head.BeginOutputReadLine();
             WaitUntil(() => Probe.ConnectToMarkingHead("127.0.0.1") != 0, 20000);
 
