@@ -170,6 +170,10 @@ namespace AutomationLibrary {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing && (Log_writer != null)) {
+                tmr_Logfiles.Dispose();
+                Log_writer.Close();
+            }
             base.Dispose(disposing);
         }
 
