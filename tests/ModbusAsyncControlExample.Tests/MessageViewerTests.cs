@@ -4,6 +4,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AutomationLibrary;
 using Xunit;
@@ -44,6 +45,8 @@ namespace ModbusAsyncControlExample.Tests
             Assert.Equal(2, rows[0].ImageIndex);
             Assert.Equal("Message 5", rows[99].ToolTipText);
             Assert.Equal(3, f.On(() => f.Get<ListView>("ListViewMessages").SmallImageList.Images.Count));
+            // The timer that switches the file after midnight runs.
+            Assert.True(((System.Timers.Timer)typeof(MessageViewer).GetField("tmr_Logfiles", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(viewer)).Enabled);
             string[] lines = Lines(1);
             Assert.Contains(lines, line => line.EndsWith("      Connected to  [127.0.0.1]"));
             for (int i = 0; i < 105; i++)
