@@ -225,9 +225,9 @@ namespace MarkingHeadStandIn
             regs[ModbusTcp.RegStatus] = (ushort)((values["Standalone"] == "1" ? 1 : 0) | (values["ShareMounted"] == "1" ? 2 : 0) | (markStatus == 1 ? 4 : 0));
             regs[ModbusTcp.RegCPUTemp] = Tenths(values["CPUTemp"]);
             regs[ModbusTcp.RegPowerAmpTemp] = Tenths(values["PowerAmpTemp"]);
-            Put(regs, ModbusTcp.RegUptime, (uint)(DateTime.UtcNow - started).TotalSeconds);
-            Put(regs, ModbusTcp.RegUTCTime, (uint)(utc - ModbusTcp.Epoch).TotalSeconds);
-            Put(regs, ModbusTcp.RegLocalTime, (uint)(utc.AddMinutes(UtcOffset) - ModbusTcp.Epoch).TotalSeconds);
+            ModbusTcp.PutUInt(regs, ModbusTcp.RegUptime, (uint)(DateTime.UtcNow - started).TotalSeconds);
+            ModbusTcp.PutUInt(regs, ModbusTcp.RegUTCTime, (uint)(utc - ModbusTcp.Epoch).TotalSeconds);
+            ModbusTcp.PutUInt(regs, ModbusTcp.RegLocalTime, (uint)(utc.AddMinutes(UtcOffset) - ModbusTcp.Epoch).TotalSeconds);
             regs[ModbusTcp.RegInputs] = inputs;
             regs[ModbusTcp.RegOutputs] = outputs;
             regs[ModbusTcp.RegInputMask] = inputMask;
@@ -237,19 +237,13 @@ namespace MarkingHeadStandIn
             regs[ModbusTcp.RegMarkStatus] = (ushort)markStatus;
             regs[ModbusTcp.RegCurrentPiece] = (ushort)piece;
             regs[ModbusTcp.RegMarkCount] = (ushort)markCount;
-            Put(regs, ModbusTcp.RegMarkTime, markStatus == 1 ? Elapsed() : markTime);
+            ModbusTcp.PutUInt(regs, ModbusTcp.RegMarkTime, markStatus == 1 ? Elapsed() : markTime);
             return regs;
         }
 
         private static ushort Tenths(string value)
         {
             return (ushort)(short)Math.Round(float.Parse(value, CultureInfo.InvariantCulture) * 10);
-        }
-
-        private static void Put(ushort[] regs, int index, uint value)
-        {
-            regs[index] = (ushort)(value >> 16);
-            regs[index + 1] = (ushort)value;
         }
 
         private bool Write(int start, ushort[] regs)

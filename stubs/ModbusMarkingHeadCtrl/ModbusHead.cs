@@ -192,8 +192,9 @@ namespace ModbusMarkingHeadCtrl
 
         private int SetTime(ushort register, DateTime time)
         {
-            uint seconds = (uint)(time - ModbusTcp.Epoch).TotalSeconds;
-            return Call(() => Write(register, (ushort)(seconds >> 16), (ushort)seconds));
+            ushort[] regs = new ushort[2];
+            ModbusTcp.PutUInt(regs, 0, (uint)(time - ModbusTcp.Epoch).TotalSeconds);
+            return Call(() => Write(register, regs));
         }
 
         /// <summary>

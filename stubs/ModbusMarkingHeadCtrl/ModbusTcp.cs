@@ -116,6 +116,12 @@ namespace ModbusMarkingHeadCtrl
             return (uint)(regs[index] << 16 | regs[index + 1]);
         }
 
+        public static void PutUInt(ushort[] regs, int index, uint value)
+        {
+            regs[index] = (ushort)(value >> 16);
+            regs[index + 1] = (ushort)value;
+        }
+
         public static ushort[] GetWords(byte[] data, int offset, int count)
         {
             ushort[] words = new ushort[count];
