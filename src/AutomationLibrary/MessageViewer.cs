@@ -61,34 +61,34 @@ namespace AutomationLibrary {
             m_InsertMessage1 = new InsertNewMessage1_Del(AddMessageToViewer);
             this.instance = instance;
 
-           string A_string = instance.ToString ();
+           string strInstance = instance.ToString ();
 
-          string B_string;
-          string Y_string;
+          string strLogPath;
+          string strLogFile;
 
-            B_string = Application.StartupPath + @"\Logfiles";
+            strLogPath = Application.StartupPath + @"\Logfiles";
 
-            bool blnFileExist = System.IO.Directory.Exists(B_string);
+            bool blnFileExist = System.IO.Directory.Exists(strLogPath);
             if(blnFileExist == false)
-                System.IO.Directory.CreateDirectory(B_string);
+                System.IO.Directory.CreateDirectory(strLogPath);
 
-            Y_string = DateTime.Now.ToShortDateString();
+            strLogFile = DateTime.Now.ToShortDateString();
 
           
            // Replaces separators in the short date, so dd.mm.yyyy becomes dd_mm_yyyy; instance 2
            // then gives "dd_mm_yyyy2.txt".
-           Y_string = Y_string.Replace("/", "_");
-            Y_string = Y_string.Replace(".", "_");
+           strLogFile = strLogFile.Replace("/", "_");
+            strLogFile = strLogFile.Replace(".", "_");
 
-            Y_string = Application.StartupPath + @"\Logfiles\" + Y_string + A_string +
+            strLogFile = Application.StartupPath + @"\Logfiles\" + strLogFile + strInstance +
                        @".txt";
-            blnFileExist = File.Exists(Y_string);
+            blnFileExist = File.Exists(strLogFile);
 
             // Appends to an existing file, so a restart on the same day keeps the earlier lines.
             if(blnFileExist == false)
-                Log_writer = File.CreateText(Y_string);
+                Log_writer = File.CreateText(strLogFile);
             else
-                Log_writer = File.AppendText(Y_string);
+                Log_writer = File.AppendText(strLogFile);
             tmr_Logfiles.Start();
 
         }
@@ -104,7 +104,7 @@ namespace AutomationLibrary {
             string milli_sec;
 
             mut.WaitOne();
-            string A;
+            string strLine;
             DateTime t = DateTime.Now;
 
 
@@ -113,27 +113,27 @@ namespace AutomationLibrary {
             if(milli) {
                 milli_sec = "   " + t.ToShortDateString() + "   " + t.ToLongTimeString() +
                             ":" + t.Millisecond;
-                A = milli_sec;
+                strLine = milli_sec;
             }
             else {
-                A = "   " + t.ToShortDateString() + "   " + t.ToLongTimeString();
+                strLine = "   " + t.ToShortDateString() + "   " + t.ToLongTimeString();
 
 
             }
 
 
 
-            A = A + "      " + text;
-            Log_writer.WriteLine(A);
+            strLine = strLine + "      " + text;
+            Log_writer.WriteLine(strLine);
             Log_writer.Flush();
 
 
             // The image value indexes SmallImageList, which holds icons 0 to 2.
-            ListViewItem i = new ListViewItem(A, image);
-            i.ToolTipText = text;
+            ListViewItem item = new ListViewItem(strLine, image);
+            item.ToolTipText = text;
             // The newest row goes in at index 0. When a 101st row arrives, RemoveAt(100) drops the
             // oldest, so the list never holds more than msize rows.
-            ListViewMessages.Items.Insert(0, i);
+            ListViewMessages.Items.Insert(0, item);
             if(ListViewMessages.Items.Count > msize)
                 ListViewMessages.Items.RemoveAt(msize);
             mut.ReleaseMutex();
@@ -147,18 +147,18 @@ namespace AutomationLibrary {
 
 
         private void OnTimer(object sender, ElapsedEventArgs e) {
-            string a;
+            string strDate;
             // The 2000 ms timer fires about 30 times in the 00:00 minute, and bln_NewLogWrite
             // limits the switch to the first tick.
             if(DateTime.Now.Hour == 0 && DateTime.Now.Minute == 0) { // beginnt ein neuer Tag???
                 if(! bln_NewLogWrite) // wenn am Muster nach null Uhr noch nicht umgehangt wurde
                     {
                     Log_writer.Close(); // Datei schließen und neue Datei anlegen
-                    a = DateTime.Now.ToShortDateString();
-                    a = a.Replace("/", "_");
-                    a = a.Replace(".", "_");
+                    strDate = DateTime.Now.ToShortDateString();
+                    strDate = strDate.Replace("/", "_");
+                    strDate = strDate.Replace(".", "_");
                     // The new file is named as in CreateMessageViewerInstance, beside the program.
-                    Log_writer = File.AppendText(Application.StartupPath + @"\Logfiles\" + a + instance.ToString() + ".txt");
+                    Log_writer = File.AppendText(Application.StartupPath + @"\Logfiles\" + strDate + instance.ToString() + ".txt");
                     bln_NewLogWrite = true;
                     }
             }
