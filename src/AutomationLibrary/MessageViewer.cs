@@ -101,8 +101,6 @@ namespace AutomationLibrary {
 
 
         private void AddMessageToViewer(string text, int image) {
-            string milli_sec;
-
             mut.WaitOne();
             string strLine;
             DateTime t = DateTime.Now;
@@ -111,9 +109,8 @@ namespace AutomationLibrary {
 
 
             if(milli) {
-                milli_sec = "   " + t.ToShortDateString() + "   " + t.ToLongTimeString() +
-                            ":" + t.Millisecond;
-                strLine = milli_sec;
+                strLine = "   " + t.ToShortDateString() + "   " + t.ToLongTimeString() +
+                          ":" + t.Millisecond;
             }
             else {
                 strLine = "   " + t.ToShortDateString() + "   " + t.ToLongTimeString();
